@@ -8,7 +8,7 @@ namespace LCDClock.Tests
 {
     public class TransparencyTests
     {
-        // Shows a new dialog, as the clock window's double-click does, so that its Load runs.
+        // Shows a new dialog so that its Load runs; modeless, where the double-click's is modal, so the test goes on.
         private static Transparency Open()
         {
             var transparency = new Transparency();
