@@ -36,9 +36,7 @@ namespace LCDClock
                 if (__ENCList.Count == __ENCList.Capacity)
                 {
                     int index = 0;
-                    int i = 0;
-                    int loopTo = __ENCList.Count - 1;
-                    for (i = 0; i <= loopTo; i++)
+                    for (int i = 0; i < __ENCList.Count; i++)
                     {
                         WeakReference wr = __ENCList[i];
                         if (wr.IsAlive)
@@ -52,7 +50,7 @@ namespace LCDClock
                     __ENCList.Capacity = __ENCList.Count;
                 }
                 // Only a weak reference is held, so this list never keeps a closed form alive.
-                __ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
+                __ENCList.Add(new WeakReference(value));
             }
         }
 
